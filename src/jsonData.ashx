@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="jsonData.ashx.cs" Class="WebJson.jsonData" %>
