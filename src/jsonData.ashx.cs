@@ -22,9 +22,7 @@ namespace WebJson
                 name = dt.Rows[i]["name"].ToString();
                 age = int.Parse(dt.Rows[i]["age"].ToString());
             }
-            // The first entry's age is written as a JSON string, the fixed second entry's as a
-            // number.
-            string strJson = "[{\"name\":\"" + name + "\",\"age\":\"" + age + "\"},{\"name\":\"lete\",\"age\":23}]";
+            string strJson = "[{\"name\":\"" + name + "\",\"age\":" + age + "},{\"name\":\"lete\",\"age\":23}]";
             context.Response.Write(strJson);
 
         }
